@@ -105,6 +105,7 @@ namespace MyControl1
       Rect.Inflate(-1,-1);
       GP.AddEllipse(Rect);
       this.Region = new Region(GP);
+      this.Invalidate();
     }
   }
 }
