@@ -93,6 +93,7 @@ namespace MyControl1
       Rect.Inflate(-1,-1);
       GP.AddEllipse(Rect);
       this.Region = new Region(GP);
+      GP.Dispose();
     }
 
     /// <summary>
@@ -104,7 +105,11 @@ namespace MyControl1
       Rectangle Rect = this.ClientRectangle;
       Rect.Inflate(-1,-1);
       GP.AddEllipse(Rect);
+      Region oldRegion = this.Region;
       this.Region = new Region(GP);
+      GP.Dispose();
+      if(oldRegion != null)
+        oldRegion.Dispose();
       this.Invalidate();
     }
   }
