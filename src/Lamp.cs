@@ -34,7 +34,7 @@ namespace MyControl1
               this.ForeColor = System.Drawing.SystemColors.ControlText;
               this.Name = "Lamp";
               this.Size = new System.Drawing.Size(155, 155);
-              this.Resize += new System.EventHandler(this.UserControl1_Resize);
+              this.Resize += new System.EventHandler(this.Lamp_Resize);
               this.ResumeLayout(false);
     }
     #endregion
@@ -99,7 +99,7 @@ namespace MyControl1
     /// <summary>
     /// Rebuilds the elliptical clip on every resize so the lamp stays round at any size.
     /// </summary>
-    private void UserControl1_Resize(object sender, System.EventArgs e)
+    private void Lamp_Resize(object sender, System.EventArgs e)
     {
       GraphicsPath GP = new GraphicsPath();
       Rectangle Rect = this.ClientRectangle;
